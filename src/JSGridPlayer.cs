@@ -12,9 +12,8 @@ public class JSGridPlayer : JSPath
 
     private void MoveMethod()
     {
-        // The last waypoint is never walked to: movement stops once Index reaches Path.Length - 1,
-        // and an empty path never moves.
-        if (this.Index < this.Path.Length - 1)
+        // An empty path never moves.
+        if (this.Index < this.Path.Length)
         {
             Vector3 vector = this.Path[this.Index];
             // Flattening the target to y = 0 keeps the step on the ground plane, though the

@@ -12,8 +12,7 @@ public class JSGridPlayer2D : JSPath
 
     private void MoveMethod()
     {
-        // The final waypoint is never targeted, since Index stops one short of the end.
-        if (this.Index < this.Path.Length - 1)
+        if (this.Index < this.Path.Length)
         {
             Vector3 vector = this.Path[this.Index];
             vector.y = 0;
