@@ -14,9 +14,6 @@ public class JSGridPlayer2D : JSPath
     {
         if (this.Index < this.Path.Length)
         {
-            Vector3 vector = this.Path[this.Index];
-            vector.y = 0;
-            Vector3 normalized = (vector - this.transform.position).normalized;
             // Unlike the grid player, this moves toward the unflattened waypoint, so height is
             // kept.
             this.transform.position = Vector3.MoveTowards(this.transform.position, this.Path[this.Index], Time.deltaTime * 14f);
