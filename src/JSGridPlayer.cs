@@ -19,10 +19,10 @@ public class JSGridPlayer : JSPath
             // Flattening the target to y = 0 keeps the step on the ground plane, though the
             // character's own height still feeds the direction.
             vector.y = 0;
-            Vector3 normalized = (vector - this.transform.position).normalized;
+            Vector3 direction = (vector - this.transform.position).normalized;
             // Stepping toward position + direction caps each frame at 14 units per second without
             // slowing near the waypoint.
-            this.transform.position = Vector3.MoveTowards(this.transform.position, this.transform.position + normalized, Time.deltaTime * 14f);
+            this.transform.position = Vector3.MoveTowards(this.transform.position, this.transform.position + direction, Time.deltaTime * 14f);
             // A 0.4 box on x and z, ignoring height, counts the waypoint as reached.
             if (this.transform.position.x < vector.x + 0.4f && this.transform.position.x > vector.x - 0.4f && this.transform.position.z > vector.z - 0.4f && this.transform.position.z < vector.z + 0.4f)
             {
